@@ -7,7 +7,7 @@ namespace XNet.Libs.Utility
 {
     public static class Debuger
     {
-        public static void Log(string message)
+        public static void Log(object message)
         {
             Console.WriteLine(message);
         }

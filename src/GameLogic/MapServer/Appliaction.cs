@@ -25,7 +25,8 @@ namespace MapServer
         {
             while (IsRunning && listener.Pending())
             {
-                XNet.Libs.Utility.Debuger.Log(listener.AcceptSocket().RemoteEndPoint.ToString());
+                using var socket = listener.AcceptSocket();
+                XNet.Libs.Utility.Debuger.Log(socket.RemoteEndPoint);
             }
         }
 
