@@ -10,7 +10,6 @@ namespace MapServer
     class Peogram
     {
         static  Appliaction app;
-        static  ThreadStart runnerDelegate;
 
         public static void Main(string[] args)
         {
@@ -28,9 +27,7 @@ namespace MapServer
             JsonValue json = JsonReader.Read(args_data);
             app = new Appliaction(json);
             app.Start();
-            if (runnerDelegate == null)
-                runnerDelegate=new ThreadStart(Runer);
-            Thread thread=new Thread(runnerDelegate);
+            Thread thread=new Thread(Runer);
             thread.IsBackground = false;
             thread.Start();
             UnixExitSignal u = new UnixExitSignal();
